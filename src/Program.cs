@@ -23,7 +23,7 @@ namespace service_ValviNex
         }
         public static void AssociateExtension(string applicationExecutablePath, string extension)
         {
-            var extensionsKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Classes", true);
+            var extensionsKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Classes");
 
             // associate the extension with an identifier.
             extensionsKey.CreateSubKey("." + extension).SetValue(string.Empty, "VELVAZO_Configurator");

@@ -1,0 +1,8 @@
+#!/bin/bash
+# Собирает всё (программу, пример калибратора, заменители, тесты) и запускает тесты под Mono и Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+gcc -shared -fPIC -o stubs/libptyioctl.so stubs/ptyioctl.c -ldl
+dotnet build CFM.slnx
+runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/libptyioctl.so" xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll "$@"
