@@ -4,7 +4,7 @@ using System.Reflection;
 
 namespace service_ValviNex
 {
-    public class Calibrator_GUI : Form
+    public class Calibrator_GUI : MF_TEST
     {
         Modbus_RTU modbus_GUI = new Modbus_RTU();
         ushort[] CLBRT_params_reading = new ushort[6];
@@ -158,9 +158,9 @@ namespace service_ValviNex
 
         private void calibrator_SET_Click(object sender, EventArgs e)
         {
-            // The first two characters are dropped and the rest is parsed as a decimal number, so
-            // "0x0001" gives 1. Text that is not digits, or a number above 65535, throws.
-            ushort _Reg = ushort.Parse(dt_WR.Rows[0][0].ToString().Remove(0, 2));
+            // The first two characters are dropped and the rest is parsed as a hexadecimal number,
+            // so "0x0010" gives 16. Text that is not hex digits, or a number above 0xFFFF, throws.
+            ushort _Reg = ushort.Parse(dt_WR.Rows[0][0].ToString().Remove(0, 2), System.Globalization.NumberStyles.HexNumber);
             ushort _Val = ushort.Parse(dt_WR.Rows[0][1].ToString());
 
             // Function 0x06 writes _Val to the single register _Reg. A true result means the write
@@ -184,67 +184,67 @@ namespace service_ValviNex
             // The sender is cast without a check, so this handler must only be attached to a
             // ToolStripMenuItem. The dialog gets the same driver that the quarter-second poll
             // keeps using while the dialog is open.
-            new calibration(modbus_GUI, 0x5, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new calibration(modbus_GUI, 0x5, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
         }
 
         private void калибровка10VToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0xA, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new calibration(modbus_GUI, 0xA, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
         }
 
         private void калибровка24VToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x18, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new calibration(modbus_GUI, 0x18, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
         }
 
         private void калибровкаAININ1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x65, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new calibration(modbus_GUI, 0x65, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
         }
 
         private void калибровкаAININ1MAToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x66, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new calibration(modbus_GUI, 0x66, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
         }
 
         private void калибровкаAININ2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x67, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new calibration(modbus_GUI, 0x67, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
         }
 
         private void калибровкаAININ2MAToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x68, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new calibration(modbus_GUI, 0x68, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
         }
 
         private void калибровкаAOUTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x69, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new calibration(modbus_GUI, 0x69, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
         }
 
         private void калибровка310VDCToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x136, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new calibration(modbus_GUI, 0x136, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
         }
 
         private void калибровка220VToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0xDC, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new calibration(modbus_GUI, 0xDC, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
         }
 
         private void калибровкаCSToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x0, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+            new calibration(modbus_GUI, 0x0, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
         }
 
         protected override void Dispose(bool disposing)

@@ -228,10 +228,10 @@ namespace service_ValviNex
 
                 // знак точки калибровки
                 if (Yx_combo.SelectedIndex == 0) temp = -temp;
-                // The LOW point (index 0) negates the scaled value before the cast, so the sign
-                // carries the point. Worked example for the HIGH point: "12.34" becomes 1234
+                // The LOW point (index 0) negates the scaled value, cast through Int16 to its two's
+                // complement ("12.34" gives 0xFB2E). Worked example for the HIGH point: "12.34" becomes 1234
                 // (0x04D2); source 0x136 scales by 10, so "12.3" becomes 123.
-                rv = (UInt16)temp;
+                rv = (UInt16)(Int16)temp;
 
 
 

@@ -1,0 +1,14 @@
+#!/bin/bash
+# Запуск программы с заменителями: ПЧ (cfm_device.py) на псевдотерминале /tmp/ttyCFM - этот путь
+# вводится в окне подключения - и источник обновлений (папка stubs/update/).
+# Параметры передаются заменителю ПЧ, например: bash stubs/start.sh --firmware 4.6.0
+set -euo pipefail
+cd "$(dirname "$0")/.."
+gcc -shared -fPIC -o stubs/libptyioctl.so stubs/ptyioctl.c -ldl
+dotnet build src -v q -nologo
+exe=src/bin/Debug/net48/service_ValviNex.exe
+sed -i "s#key=\"update_address\" value=\"[^\"]*\"#key=\"update_address\" value=\"file://$PWD/stubs/update/\"#" $exe.config
+python3 stubs/cfm_device.py /tmp/ttyCFM "$@" &
+trap 'kill $!' EXIT
+while [ ! -e /tmp/ttyCFM ]; do sleep 0.1; done
+MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/libptyioctl.so" mono $exe
