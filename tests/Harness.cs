@@ -171,7 +171,8 @@ namespace service_ValviNex.Tests
                 app.Main.SOFT_SERVICE_VER = service;
                 app.Main.Show();
             });
-            Form dialog = Ui.WaitForm("Конфигуратор CFM  v2.0.11");
+            Form dialog = null;
+            Assert.True(Ui.WaitUntil(() => (dialog = Application.OpenForms.OfType<check_device_FORM>().LastOrDefault(f => f.Visible)) != null), "no connection dialog");
             Ui.Call(() => Ui.Get<ComboBox>(dialog, "port_combo").Text = port);
             Ui.Click(dialog, "connect_btn");
             Assert.True(Ui.WaitUntil(() => app.Main.Visible, 15000), "main window did not open");
@@ -185,6 +186,8 @@ namespace service_ValviNex.Tests
         {
             Ui.Call(() =>
             {
+                // the link watch of a closed window would go on polling in this process
+                Ui.Get<System.Windows.Forms.Timer>(Main, "Presence_Timer").Enabled = false;
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close();
                 Main.modbus.Close();
             });
