@@ -186,11 +186,12 @@ namespace service_ValviNex.Tests
         {
             Ui.Call(() =>
             {
-                // the link watch of a closed window would go on polling in this process
-                Ui.Get<System.Windows.Forms.Timer>(Main, "Presence_Timer").Enabled = false;
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close();
+                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToArray()) f.Close();     // owned windows first
                 Main.modbus.Close();
             });
+            // closing leaves the link watch ticking (and a closed control panel restarts it through
+            // BeginInvoke), so it is stopped after those calls have run
+            Ui.Call(() => Ui.Get<System.Windows.Forms.Timer>(Main, "Presence_Timer").Enabled = false);
         }
     }
 }
