@@ -155,6 +155,13 @@ def main():
             frame = os.read(master, 4096)
             while select.select([master], [], [], GAP)[0]:
                 frame += os.read(master, 4096)
+            # On a loaded machine the reset and the request after it may come in one lump: the
+            # reset's reply would then reach the program after it threw its input away, so only
+            # the request is answered.
+            for n in (5, 7, 9):
+                if len(frame) > n and frame[1:3] == b"\x41\x01" and crc16(frame[:n - 2]) == frame[n - 2:n]:
+                    frame = frame[n:]
+                    break
             reply = conv.handle(frame)
             if reply is not None:
                 os.write(master, reply + crc16(reply))

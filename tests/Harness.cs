@@ -53,7 +53,8 @@ namespace service_ValviNex.Tests
             return false;
         }
 
-        public static Form[] Forms() { return Call(() => Application.OpenForms.Cast<Form>().ToArray()); }
+        /// <summary>Forms on screen (Mono keeps some closed ones in Application.OpenForms).</summary>
+        public static Form[] Forms() { return Call(() => Application.OpenForms.Cast<Form>().Where(f => !f.IsDisposed && f.Visible).ToArray()); }
 
         /// <summary>Waits for an open form whose caption is <paramref name="text"/>.</summary>
         public static Form WaitForm(string text, int ms = 10000)
