@@ -311,6 +311,7 @@ namespace service_ValviNex
             // 
             // calibrator_RD
             // 
+            this.calibrator_RD.AllowUserToAddRows = false;
             this.calibrator_RD.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;

@@ -27,6 +27,8 @@ namespace service_ValviNex.Tests
             {
                 p = new Control();
                 p.CreateControl();
+                // исключение в обработчике окна пишется в вывод, поток окон живёт дальше (иначе Invoke ждёт вечно)
+                Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception);
                 ready.Set();
                 Application.Run();
             });

@@ -4,5 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 gcc -shared -fPIC -o stubs/libptyioctl.so stubs/ptyioctl.c -ldl
 dotnet build CFM.slnx
-runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
-MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/libptyioctl.so" xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll "$@"
+runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net472"
+# запуск из папки тестов: Application.StartupPath программы там, где лежит CFM_manual, как у самой программы
+cp "$runner"/xunit.console.exe* "$runner"/xunit.runner.*.dll tests/bin/Debug/net48/
+MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/libptyioctl.so" xvfb-run -a mono tests/bin/Debug/net48/xunit.console.exe tests/bin/Debug/net48/Tests.dll "$@"
