@@ -473,8 +473,10 @@ namespace service_ValviNex
             {
                 try
                 {
-                    if ((open_FILE_config.OpenFile()) != null)
+                    Stream file_stream = open_FILE_config.OpenFile();
+                    if (file_stream != null)
                     {
+                        file_stream.Close();                                    //файл читает ReadXml ниже, поток диалога не держим
                         data_repository.CFM_save_table_space.Clear();          //Очищаем таблицу выгрузки параметров из файла в памяти
                         data_repository.CFM_save_table_settings.Clear();       //Очищаем таблицу сохранения параметров настроек в памяти
                         data_repository.CFM_user_CONF1.Clear();
