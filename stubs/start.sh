@@ -11,4 +11,5 @@ sed -i "s#key=\"update_address\" value=\"[^\"]*\"#key=\"update_address\" value=\
 python3 stubs/cfm_device.py /tmp/ttyCFM "$@" &
 trap 'kill $!' EXIT
 while [ ! -e /tmp/ttyCFM ]; do sleep 0.1; done
-MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/libptyioctl.so" mono $exe
+# файловые диалоги Mono начинают с папки рабочего стола: без неё сохранение отказывает
+XDG_DESKTOP_DIR="${XDG_DESKTOP_DIR:-$HOME}" MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/libptyioctl.so" mono $exe

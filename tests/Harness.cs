@@ -39,8 +39,15 @@ namespace service_ValviNex.Tests
             pump = p;
         }
 
-        public static T Call<T>(Func<T> f) { return (T)pump.Invoke(f); }
-        public static void Call(Action a) { pump.Invoke(a); }
+        /// <summary>Runs on the UI thread and waits; a window left modal fails the test instead of hanging the run.</summary>
+        public static T Call<T>(Func<T> f)
+        {
+            if (!pump.InvokeRequired) return f();
+            IAsyncResult r = pump.BeginInvoke(f);
+            if (!r.AsyncWaitHandle.WaitOne(30000)) throw new TimeoutException("UI thread busy: " + string.Join(" | ", Application.OpenForms.Cast<Form>().Select(x => x.Text)));
+            return (T)pump.EndInvoke(r);
+        }
+        public static void Call(Action a) { Call<object>(() => { a(); return null; }); }
         /// <summary>Runs an action that may open a modal dialog, without waiting for it.</summary>
         public static void Post(Action a) { pump.BeginInvoke(a); }
 
