@@ -159,9 +159,19 @@ namespace service_ValviNex
         private void calibrator_SET_Click(object sender, EventArgs e)
         {
             // The first two characters are dropped and the rest is parsed as a hexadecimal number,
-            // so "0x0010" gives 16. Text that is not hex digits, or a number above 0xFFFF, throws.
-            ushort _Reg = ushort.Parse(dt_WR.Rows[0][0].ToString().Remove(0, 2), System.Globalization.NumberStyles.HexNumber);
-            ushort _Val = ushort.Parse(dt_WR.Rows[0][1].ToString());
+            // so "0x0010" gives 16. Text that is not hex digits, a number above 0xFFFF or an empty
+            // cell only shows a message.
+            ushort _Reg, _Val;
+            try
+            {
+                _Reg = ushort.Parse(dt_WR.Rows[0][0].ToString().Remove(0, 2), System.Globalization.NumberStyles.HexNumber);
+                _Val = ushort.Parse(dt_WR.Rows[0][1].ToString());
+            }
+            catch
+            {
+                MessageBox.Show("Неверный адрес или значение регистра", "Ошибка запроса", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                return;
+            }
 
             // Function 0x06 writes _Val to the single register _Reg. A true result means the write
             // failed.
@@ -184,67 +194,78 @@ namespace service_ValviNex
             // The sender is cast without a check, so this handler must only be attached to a
             // ToolStripMenuItem. The dialog gets the same driver that the quarter-second poll
             // keeps using while the dialog is open.
-            new calibration(modbus_GUI, 0x5, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
+            using (calibration CLB_form = new calibration(modbus_GUI, 0x5, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen })
+                CLB_form.ShowDialog(this);
         }
 
         private void калибровка10VToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0xA, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
+            using (calibration CLB_form = new calibration(modbus_GUI, 0xA, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen })
+                CLB_form.ShowDialog(this);
         }
 
         private void калибровка24VToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x18, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
+            using (calibration CLB_form = new calibration(modbus_GUI, 0x18, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen })
+                CLB_form.ShowDialog(this);
         }
 
         private void калибровкаAININ1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x65, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
+            using (calibration CLB_form = new calibration(modbus_GUI, 0x65, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen })
+                CLB_form.ShowDialog(this);
         }
 
         private void калибровкаAININ1MAToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x66, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
+            using (calibration CLB_form = new calibration(modbus_GUI, 0x66, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen })
+                CLB_form.ShowDialog(this);
         }
 
         private void калибровкаAININ2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x67, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
+            using (calibration CLB_form = new calibration(modbus_GUI, 0x67, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen })
+                CLB_form.ShowDialog(this);
         }
 
         private void калибровкаAININ2MAToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x68, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
+            using (calibration CLB_form = new calibration(modbus_GUI, 0x68, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen })
+                CLB_form.ShowDialog(this);
         }
 
         private void калибровкаAOUTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x69, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
+            using (calibration CLB_form = new calibration(modbus_GUI, 0x69, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen })
+                CLB_form.ShowDialog(this);
         }
 
         private void калибровка310VDCToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x136, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
+            using (calibration CLB_form = new calibration(modbus_GUI, 0x136, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen })
+                CLB_form.ShowDialog(this);
         }
 
         private void калибровка220VToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0xDC, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
+            using (calibration CLB_form = new calibration(modbus_GUI, 0xDC, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen })
+                CLB_form.ShowDialog(this);
         }
 
         private void калибровкаCSToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem CLB_CMD = (ToolStripMenuItem)sender;
-            new calibration(modbus_GUI, 0x0, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
+            using (calibration CLB_form = new calibration(modbus_GUI, 0x0, CLB_CMD.Text) { StartPosition = FormStartPosition.CenterScreen })
+                CLB_form.ShowDialog(this);
         }
 
         protected override void Dispose(bool disposing)

@@ -113,7 +113,11 @@ using System.Threading.Tasks;
                     catch (Exception er)        //если ошибка - выходим
                     {
                         // Exceptions thrown inside the search task are rethrown by await and
-                        // handled here too.
+                        // handled here too; the port is closed and the search flags cleared, so a
+                        // later Close or Open does not take the search as still running.
+                        this.flags.FLAG_NOW_SEARCH_CFM = false;
+                        this.flags.FLAG_async_CONNECT_NOW = false;
+                        this.port.Close();
                         this.modbusStatus = "Ошибка соединения " + portName + ": " + er.Message;
                         return false;
                     }
@@ -193,6 +197,10 @@ using System.Threading.Tasks;
                             port.Write(message, 0, message.Length);        //записываем в порт запрос
 
                             timeout_exception_EVENT = false;
+                            // Cleared before each probe, as every other request starts with a new
+                            // buffer: bytes left by an earlier reply would spoil the CRC check of a
+                            // shorter one, and the same address would be probed again and again.
+                            Array.Clear(response, 0, response.Length);
                             try
                             {
                                 // GetResponse wants all 14 bytes; a device sending the 9-byte

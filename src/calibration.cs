@@ -116,9 +116,9 @@ namespace service_ValviNex
             {
                 return;
             }
-            // Once a '-' is in the text, only digits and Backspace get past this point. The
-            // separator can no longer be typed after the minus.
-            if (_sndr.Text.IndexOf('-') != -1)   // проверяет есть ли в тексте текстбокса в первом части первая строка второй части, если есть то -1 - нет
+            // Once a '-' is in the text, only digits, Backspace and the separator get past this
+            // point.
+            if (_sndr.Text.IndexOf('-') != -1 && e.KeyChar.ToString() != system_sptr)   // проверяет есть ли в тексте текстбокса в первом части первая строка второй части, если есть то -1 - нет
             {
                 e.Handled = true;
                 return;
@@ -144,12 +144,12 @@ namespace service_ValviNex
         }
 
         /// <summary>
-        /// Sends the scaled reference value to the register of the current source. An empty field
-        /// only shows a message.
+        /// Sends the scaled reference value to the register of the current source. An empty field,
+        /// or one that is not a number (a lone minus or separator), only shows a message.
         /// </summary>
         private void calibration_go_Click(object sender, EventArgs e)
         {
-            if(Yx_IN.TextLength > 0)
+            if(Yx_IN.TextLength > 0 && float.TryParse(Yx_IN.Text, out _))
             {
                 UInt16 rg = 0;
                 UInt16 rv = 0;

@@ -1330,9 +1330,16 @@ namespace service_ValviNex
                     }
                     break;
                 case "Инструкция пользователя 'Конфигуратор CFM'":
-                    ProcessStartInfo tmp_cfg = (new ProcessStartInfo(Application.StartupPath + @"\CFM_manual\Конфигуратор_CFM.pdf"));
-                    tmp_cfg.WindowStyle = ProcessWindowStyle.Normal;
-                    Process.Start(tmp_cfg);
+                    try
+                    {
+                        ProcessStartInfo tmp_cfg = (new ProcessStartInfo(Application.StartupPath + @"\CFM_manual\Конфигуратор_CFM.pdf"));
+                        tmp_cfg.WindowStyle = ProcessWindowStyle.Normal;
+                        Process.Start(tmp_cfg);
+                    }
+                    catch
+                    {
+                        System.Windows.Forms.MessageBox.Show("Невозможно открыть документ.", "Ошибка открытия", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     break;
             }
         }

@@ -72,6 +72,8 @@ namespace service_ValviNex.Tests
                 Assert.True(Ui.WaitUntil(() => b.Rows()[1] == "0x0002=1234"), string.Join(" ", b.Rows()));
                 b.Write("0x0112", 77);
                 Assert.True(Ui.WaitUntil(() => b.Reg(0x0112) == 77), "0x0112 = " + b.Reg(0x0112));
+                b.Write("0xZZ", 5);
+                Assert.Equal("Неверный адрес или значение регистра", Ui.Answer("Ошибка запроса"));
             }
         }
 
@@ -89,8 +91,12 @@ namespace service_ValviNex.Tests
                 Ui.Call(() => combo.SelectedIndex = 1);
                 Assert.Equal(0x000D, b.Reg(0x0112));
 
-                Ui.Click(dlg, "calibration_go");
-                Assert.Equal("Нужно задать эталонное значение!", Ui.Answer("Ошибка запроса"));
+                foreach (string text in new[] { "", "-" })
+                {
+                    Ui.Call(() => Ui.Get<TextBox>(dlg, "Yx_IN").Text = text);
+                    Ui.Click(dlg, "calibration_go");
+                    Assert.Equal("Нужно задать эталонное значение!", Ui.Answer("Ошибка запроса"));
+                }
 
                 string value = "12" + Ui.Call(() => CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) + "34";
                 foreach (var point in new[] { Tuple.Create(0, 0xFB2E), Tuple.Create(1, 0x04D2) })

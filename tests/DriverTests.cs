@@ -69,6 +69,21 @@ namespace service_ValviNex.Tests
         }
 
         [Fact]
+        public void Search_that_throws_leaves_the_port_closed()
+        {
+            using (var dev = new Device())
+            {
+                var modbus = new Modbus_RTU();      // no form given: the search throws at its status bar
+                Assert.False(Open(modbus, dev, false));
+                Assert.StartsWith("Ошибка соединения ", modbus.modbusStatus);
+                Assert.False(modbus.port.IsOpen);
+                modbus.get_form_to_MB(Ui.Call(() => { var d = new check_device_FORM(false); d.CreateControl(); return d; }));
+                Assert.True(Open(modbus, dev, false), modbus.modbusStatus);
+                modbus.Close();
+            }
+        }
+
+        [Fact]
         public void Short_probe_reply_counts_as_version_4_5_0()
         {
             using (var dev = new Device("--short --serial 777 --model 0x0F"))
