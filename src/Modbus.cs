@@ -70,7 +70,7 @@ using System.Threading.Tasks;
     
 //--------------------------------Непосредственные команды связи с устройством-------------------------------
 //----------------------------------------открыть com порт------------------------------------------------------
-            public async Task<bool> Open(string portName, int baudRate, int databits, Parity parity, StopBits stopBits, byte addr, bool soft_ver)
+            public async Task<bool> Open(string portName, int baudRate, int databits, Parity parity, StopBits stopBits, byte addr, bool search_all_address)
             { 
 
                 // Port settings can only be changed while the port is closed, so they are applied
@@ -94,9 +94,10 @@ using System.Threading.Tasks;
                         this.flags.FLAG_END_SEARCH_CFM_NOW = false;
                         this.flags.FLAG_NOW_SEARCH_CFM = false;
 
-                        // soft_ver is passed on as the scan switch: when false only addr is tried,
-                        // when true a silent or foreign reply starts a scan of addresses 1 to 247.
-                        var result = await search_device(device_address, soft_ver);     //асинхронный пойск устройства, если false выходим
+                        // search_all_address is passed on as the scan switch: when false only addr is
+                        // tried, when true a silent or foreign reply starts a scan of addresses 1 to
+                        // 247.
+                        var result = await search_device(device_address, search_all_address);     //асинхронный пойск устройства, если false выходим
                         // Cleared after the search so a later Close shuts the port directly
                         // instead of only requesting a cancel.
                         this.flags.FLAG_NOW_SEARCH_CFM = false;
@@ -133,7 +134,7 @@ using System.Threading.Tasks;
 
 
 //--------------------------асинхронный пойск устройства------------------------------------
-            public Task<bool> search_device(byte address, bool soft_vers)
+            public Task<bool> search_device(byte address, bool search_all_address)
             {
                 // Scan counter. It starts at 0 and is raised before use, so scanned addresses run
                 // from 1 to 247, the Modbus unicast range.
@@ -304,7 +305,7 @@ using System.Threading.Tasks;
                                     {
                                         // Without scanning, any failed answer at the first address
                                         // ends the search.
-                                        if (!soft_vers)
+                                        if (!search_all_address)
                                         {
                                             this.modbusStatus = ("Ошибка подключения к устройству!\nПроверьте настройку подключения и наличие надежного соединения ПК с устройством.");
 
@@ -342,7 +343,7 @@ using System.Threading.Tasks;
                                 }
                                 else                      //если данные устройства не получены - устройство не ответило по тайм-ауту
                                 {
-                                    if (!soft_vers)
+                                    if (!search_all_address)
                                     {
                                         this.modbusStatus = ("Ошибка подключения к устройству!\nПроверьте настройку подключения и наличие надежного соединения ПК с устройством.");
                                         
@@ -442,9 +443,6 @@ using System.Threading.Tasks;
 				ushort CRCFull = 0xFFFF;	//Установка для переменной CRCFull начального значения (FFFFh)
 				// Modbus CRC-16: start 0xFFFF, reflected polynomial 0xA001. For 01 03 00 00 00 01
 				// the result is CRC[0] = 0x84, CRC[1] = 0x0A.
-				byte CRCLSB = 0xFF;      //Задаем начальное значение параметра LSB к 255
-				byte CRCMSB = 0xFF;      //Задаем начальное значение параметра MSB к 255
-
 				// The last two bytes are left out as the CRC slot, so every frame array must be
 				// sized with them included.
 				for (int i = 0; i < (message.Length) - 2; i++)
@@ -462,8 +460,8 @@ using System.Threading.Tasks;
 					}
 				}
 				// Low byte goes to CRC[0], because Modbus RTU transmits the CRC low byte first.
-				CRC[1] = CRCMSB = (byte)((CRCFull >> 8) & 0xFF);
-				CRC[0] = CRCLSB = (byte)(CRCFull & 0xFF);
+				CRC[1] = (byte)((CRCFull >> 8) & 0xFF);
+				CRC[0] = (byte)(CRCFull & 0xFF);
 			}
 
 			/// <summary>

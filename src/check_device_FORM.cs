@@ -13,10 +13,10 @@ namespace service_ValviNex
         private bool search_all_address = false;
         private bool search_NOW = false;        //идет подключение к ПЧ
 
-        public check_device_FORM(bool soft_ver)
+        public check_device_FORM(bool service)
         {
             InitializeComponent();
-            search_all_address = soft_ver;
+            search_all_address = service;
             port_combo.Items.AddRange(SerialPort.GetPortNames());
             if (port_combo.Items.Count > 0)
             {
