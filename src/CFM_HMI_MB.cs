@@ -11,23 +11,23 @@ namespace service_ValviNex
         private UInt16[] HMI_params_reading = new UInt16[2];    //слово состояния и выходная частота ПЧ
         private UInt16 freq_MIN = 0;                            //минимальная частота, 0.1 Гц
         private UInt16 freq_MAX = 0;                            //максимальная частота, 0.1 Гц
-        int CFM_soft__ver = 0;                                  //версия ПО ПЧ
+        int CFM_soft_ver = 0;                                   //версия ПО ПЧ
 
         /// <summary>
-        /// val1 - сторожевой таймер RS-485 (0.1 сек), val2 и val3 - минимальная и максимальная частота (0.1 Гц).
+        /// RS485_watchdog - сторожевой таймер RS-485 (0.1 сек), min_freq и max_freq - минимальная и максимальная частота (0.1 Гц).
         /// </summary>
-        public CFM_HMI_MB(Modbus_RTU modbus, UInt32 val1, UInt16 val2, UInt16 val3, int soft_ver)
+        public CFM_HMI_MB(Modbus_RTU modbus, UInt32 RS485_watchdog, UInt16 min_freq, UInt16 max_freq, int soft_ver)
         {
             InitializeComponent();
             modbus_HMI = modbus;
-            freq_MIN = val2;
-            freq_MAX = val3;
-            CFM_soft__ver = soft_ver;
+            freq_MIN = min_freq;
+            freq_MAX = max_freq;
+            CFM_soft_ver = soft_ver;
 
             //опрос не реже половины времени сторожевого таймера, если он задан
-            if (val1 > 0 && val1 * 100 / 2 < HMI_timer.Interval)
+            if (RS485_watchdog > 0 && RS485_watchdog * 100 / 2 < HMI_timer.Interval)
             {
-                HMI_timer.Interval = (int)(val1 * 100 / 2);
+                HMI_timer.Interval = (int)(RS485_watchdog * 100 / 2);
             }
         }
 

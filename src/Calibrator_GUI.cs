@@ -15,7 +15,7 @@ namespace service_ValviNex
         Timer    upd_timer = new Timer();
 
         uint Rx_Err_cnt;
-        int CLBRT__ver = -1;
+        int CLBRT_ver = -1;
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
@@ -47,7 +47,7 @@ namespace service_ValviNex
 
             modbus_GUI = MB_driver;
 
-            CLBRT__ver = CLBRTversion;
+            CLBRT_ver = CLBRTversion;
 
             dt_RD.TableName          = "Registers RD";
             dt_RD.Columns.Clear();
@@ -127,7 +127,7 @@ namespace service_ValviNex
         {
             // The driver returns true on failure. Function 0x03 reads six registers starting at
             // address 1 into CLBRT_params_reading, which holds the values shown in the grid.
-            if (modbus_GUI.write_MBcommand_CFM(modbus_GUI.device_address, (byte)0x03, 1, 6, ref CLBRT_params_reading))
+            if (modbus_GUI.write_MBcommand_CFM(modbus_GUI.device_address, 0x03, 1, 6, ref CLBRT_params_reading))
             {
                 // Polling stops before the modal box appears, because a Windows Forms timer keeps
                 // ticking inside the box's message loop. Only a later successful read turns it
@@ -175,7 +175,7 @@ namespace service_ValviNex
 
             // Function 0x06 writes _Val to the single register _Reg. A true result means the write
             // failed.
-            if (modbus_GUI.write_MBcommand_CFM(modbus_GUI.device_address, (byte)0x06, _Reg, _Val, ref CLBRT_params_reading))
+            if (modbus_GUI.write_MBcommand_CFM(modbus_GUI.device_address, 0x06, _Reg, _Val, ref CLBRT_params_reading))
             {
                 MessageBox.Show("Ошибка записи регистра", "Ошибка протокола", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                 return;

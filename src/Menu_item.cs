@@ -20,7 +20,7 @@ namespace service_ValviNex
             this.value = vl;
             this.min_range = min;
             this.max_range = max;
-            this.visible = vsbl; ;
+            this.visible = vsbl;
         }
     }
 }

@@ -757,7 +757,7 @@ namespace service_ValviNex
             this.companyURL.Text = "Компания \"Example Corp\"";
             this.companyURL.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.companyURL.VisitedLinkColor = System.Drawing.SystemColors.ControlDarkDark;
-            this.companyURL.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.companyURL.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.companyURL_LinkClicked);
             // 
             // tableLayoutPanel3
             // 
@@ -798,7 +798,7 @@ namespace service_ValviNex
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Конфигуратор";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.service_soft_Load);
             this.status_string.ResumeLayout(false);
             this.status_string.PerformLayout();
             this.tableLayoutPanel2.ResumeLayout(false);

@@ -79,17 +79,17 @@ namespace service_ValviNex
         /// layout. The form stays hidden until every control has been built, and closes if either
         /// dialog does not end with the expected result.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void service_soft_Load(object sender, EventArgs e)
         {
             this.Visible = false;
             if(!SOFT_SERVICE_VER)
             {
-                update_form z = new update_form(SOFTWARE_KONFIGURATOR_VERSION);
-                z.Owner = this;
-                z.Visible = false;
+                update_form update = new update_form(SOFTWARE_KONFIGURATOR_VERSION);
+                update.Owner = this;
+                update.Visible = false;
                 // When the update dialog returns OK, this application closes instead of
                 // continuing.
-                if(z.ShowDialog() == DialogResult.OK)
+                if(update.ShowDialog() == DialogResult.OK)
                 {
                     this.Close();
                     return;
@@ -110,10 +110,10 @@ namespace service_ValviNex
                 // Packs the firmware version as major*10000 + minor*100 + build, so 5.41.3 becomes
                 // 54103. Dividing by 100 drops the build (541), which is the form the `>= 406`
                 // checks and the version switches use.
-                CFM_Soft_ver = (int)modbus.CFM_soft_ver_major * 10000;
-                CFM_Soft_ver += (int)modbus.CFM_soft_ver_minor * 100; 
-                CFM_Soft_ver += (int)modbus.CFM_soft_build_ver;
-                CFM_Model_ver = (int)modbus.CFM_model_device;
+                CFM_Soft_ver = modbus.CFM_soft_ver_major * 10000;
+                CFM_Soft_ver += modbus.CFM_soft_ver_minor * 100; 
+                CFM_Soft_ver += modbus.CFM_soft_build_ver;
+                CFM_Model_ver = modbus.CFM_model_device;
                 if (Konfigurator_Read_Only)
                 {
                     active_device_INFO.Text = "Файл конфигурации ПЧ:  ";
@@ -271,7 +271,7 @@ namespace service_ValviNex
                 {
                     // Read-only mode loads the first entry of Program.filenames. open_config_file
                     // closes the form if that file cannot be used.
-                    open_config_file(Program.filenames[0].ToString());
+                    open_config_file(Program.filenames[0]);
                     write_CFM.Enabled = false;
                     read_CFM.Enabled = false;
                     call_MB_HMI.Enabled = false;//заблокировать вызов панели управления ПЧ
@@ -699,16 +699,16 @@ namespace service_ValviNex
                 // scaled magnitude. With Ks = 10, the word 0x81F4 (0x8000 | 500) reads as -50.0.
                 if((inPRM >> 15) == 1)
                 {
-                    val = (float.Parse((inPRM & 0x7FFF).ToString()) / Ks)*(-1);
+                    val = ((inPRM & 0x7FFF) / Ks)*(-1);
                 }
                 else
                 {
-                    val = (float.Parse(inPRM.ToString()) / Ks);
+                    val = (inPRM / Ks);
                 }
             }
             else
             {
-                val = (float.Parse(inPRM.ToString()) / Ks);
+                val = (inPRM / Ks);
             }
             //----------------------------------------------------------------------------
             return val.ToString(System.Globalization.NumberFormatInfo.CurrentInfo);
@@ -788,30 +788,30 @@ namespace service_ValviNex
                     if (data_repository.CFM_log[log_ptr] != 0)
                     {
                         dataRow = data_repository.CFM_save_table_logh.NewRow();
-                        dataRow[0] = ((float)(((float)data_repository.CFM_log[log_ptr++])
-                                                      / CFM_log_params[0].koeff)).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[0].value;
-                        dataRow[1] = ((float)(((float)data_repository.CFM_log[log_ptr++])
-                                                      / CFM_log_params[1].koeff)).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[1].value;
+                        dataRow[0] = (data_repository.CFM_log[log_ptr++]
+                                                      / CFM_log_params[0].koeff).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[0].value;
+                        dataRow[1] = (data_repository.CFM_log[log_ptr++]
+                                                      / CFM_log_params[1].koeff).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[1].value;
                         // Column 2 splits one word into days and hours, using koeff as hours per
                         // day, and koeff must be a whole number for ushort.Parse. With koeff 24,
                         // the word 50 gives 50/24 = 2 days and 50 - 2*24 = 2 hours, so "2,2"
                         // followed by the unit.
-                        dataRow[2] = ((int)(data_repository.CFM_log[log_ptr])
+                        dataRow[2] = (data_repository.CFM_log[log_ptr]
                                                       / (ushort.Parse(CFM_log_params[2].koeff.ToString()))).ToString(System.Globalization.NumberFormatInfo.CurrentInfo);          //Дни
                         dataRow[2] = dataRow[2].ToString() + "," + (data_repository.CFM_log[log_ptr++]
                                                       - ushort.Parse(dataRow[2].ToString()) * ushort.Parse(CFM_log_params[2].koeff.ToString())).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[2].value;  //Часы
-                        dataRow[3] = ((float)(((float)data_repository.CFM_log[log_ptr++])
-                                                      / CFM_log_params[3].koeff)).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[3].value;
-                        dataRow[4] = ((float)(((float)data_repository.CFM_log[log_ptr++])
-                                                      / CFM_log_params[4].koeff)).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[4].value;
-                        dataRow[5] = ((float)(((float)data_repository.CFM_log[log_ptr++])
-                                                      / CFM_log_params[5].koeff)).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[5].value;
-                        dataRow[6] = ((float)(((float)data_repository.CFM_log[log_ptr++])
-                                                      / CFM_log_params[6].koeff)).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[6].value;
-                        dataRow[7] = ((float)(((float)data_repository.CFM_log[log_ptr++])
-                                                      / CFM_log_params[7].koeff)).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[7].value;
-                        dataRow[8] = ((float)(((float)data_repository.CFM_log[log_ptr++])
-                                                      / CFM_log_params[8].koeff)).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[8].value;
+                        dataRow[3] = (data_repository.CFM_log[log_ptr++]
+                                                      / CFM_log_params[3].koeff).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[3].value;
+                        dataRow[4] = (data_repository.CFM_log[log_ptr++]
+                                                      / CFM_log_params[4].koeff).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[4].value;
+                        dataRow[5] = (data_repository.CFM_log[log_ptr++]
+                                                      / CFM_log_params[5].koeff).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[5].value;
+                        dataRow[6] = (data_repository.CFM_log[log_ptr++]
+                                                      / CFM_log_params[6].koeff).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[6].value;
+                        dataRow[7] = (data_repository.CFM_log[log_ptr++]
+                                                      / CFM_log_params[7].koeff).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[7].value;
+                        dataRow[8] = (data_repository.CFM_log[log_ptr++]
+                                                      / CFM_log_params[8].koeff).ToString(System.Globalization.NumberFormatInfo.CurrentInfo) + CFM_log_params[8].value;
                         data_repository.CFM_save_table_logh.Rows.Add(dataRow);
                     }
                     else
@@ -927,9 +927,9 @@ namespace service_ValviNex
             {
                 writeCFM_ser_N_local = modbus.device_serial;
             }
-            write_settings x = new write_settings(SOFT_SERVICE_VER);
-            x.Owner = this;
-            if (x.ShowDialog() == DialogResult.OK)
+            write_settings write_options = new write_settings(SOFT_SERVICE_VER);
+            write_options.Owner = this;
+            if (write_options.ShowDialog() == DialogResult.OK)
             {
                 for (int i = 0; i < constants.CFM_menuSUM_size; i++)
                 {
@@ -1201,9 +1201,9 @@ namespace service_ValviNex
                     data_repository.CFM_Codes.ReadXml(Application.StartupPath + @"\CFM_manual\Перечень_кодов_500.xml");
                     break;
             }
-            Err_Code_Form f3 = new Err_Code_Form(data_repository.Errors_CODE, data_repository.Attention_CODE);        //таблица сообщений о кодах ошибок
-            f3.StartPosition = FormStartPosition.CenterScreen;
-            f3.Show();
+            Err_Code_Form codes_form = new Err_Code_Form(data_repository.Errors_CODE, data_repository.Attention_CODE);        //таблица сообщений о кодах ошибок
+            codes_form.StartPosition = FormStartPosition.CenterScreen;
+            codes_form.Show();
         }
         private void help_click(object sender, EventArgs e)
         {
@@ -1332,9 +1332,9 @@ namespace service_ValviNex
                 case "Инструкция пользователя 'Конфигуратор CFM'":
                     try
                     {
-                        ProcessStartInfo tmp_cfg = (new ProcessStartInfo(Application.StartupPath + @"\CFM_manual\Конфигуратор_CFM.pdf"));
-                        tmp_cfg.WindowStyle = ProcessWindowStyle.Normal;
-                        Process.Start(tmp_cfg);
+                        ProcessStartInfo pdf_manual = (new ProcessStartInfo(Application.StartupPath + @"\CFM_manual\Конфигуратор_CFM.pdf"));
+                        pdf_manual.WindowStyle = ProcessWindowStyle.Normal;
+                        Process.Start(pdf_manual);
                     }
                     catch
                     {
@@ -1344,7 +1344,7 @@ namespace service_ValviNex
             }
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void companyURL_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start("http://vendor.example");
         }
@@ -1453,9 +1453,9 @@ namespace service_ValviNex
         }
         private void call_MB_HMI_Click(object sender, EventArgs e)
         {
-            UInt32 val1 = 0;
-            UInt16 val2 = 10;//0.5Гц
-            UInt16 val3 = 500;//50Гц
+            UInt32 RS485_watchdog = 0;
+            UInt16 min_freq = 10;//0.5Гц
+            UInt16 max_freq = 500;//50Гц
             // lock_HMI_load stops a second control panel from opening. It is cleared through
             // lock_of_copy_HMI.
             if (!lock_HMI_load)
@@ -1474,22 +1474,22 @@ namespace service_ValviNex
                             {
                                 // The watchdog time is passed scaled by its own koeff, unlike the
                                 // frequencies.
-                                val1 = (UInt32)((float.Parse(data_IO[i].Text)) * CFM_menu_params[i].koeff);
+                                RS485_watchdog = (UInt32)((float.Parse(data_IO[i].Text)) * CFM_menu_params[i].koeff);
                             }
                             if (name_data_IO[i].Text.EndsWith("Минимальная частота вращения [Гц]"))                                     //Минимальная частота
                             {
                                 // Frequencies go to the panel in tenths of a hertz, so 50.0 Hz
                                 // becomes 500. The defaults above use the same scale.
-                                val2 = (UInt16)((float.Parse(data_IO[i].Text)) * 10);
+                                min_freq = (UInt16)((float.Parse(data_IO[i].Text)) * 10);
                             }
                             if (name_data_IO[i].Text.EndsWith("Максимальная частота вращения [Гц]"))                                     //Максимальная частота
                             {
-                                val3 = (UInt16)((float.Parse(data_IO[i].Text)) * 10);
+                                max_freq = (UInt16)((float.Parse(data_IO[i].Text)) * 10);
                             }
                         }
                     }
                     //запускаем форму пульта управления
-                    CFM_HMI_MB call_mb_hmi = new CFM_HMI_MB(modbus, val1, val2, val3, CFM_Soft_ver);
+                    CFM_HMI_MB call_mb_hmi = new CFM_HMI_MB(modbus, RS485_watchdog, min_freq, max_freq, CFM_Soft_ver);
                     call_mb_hmi.get_form_to_HMI(this);
                     call_mb_hmi.StartPosition = FormStartPosition.CenterScreen;
                     call_mb_hmi.Show();
