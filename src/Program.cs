@@ -16,7 +16,7 @@ namespace service_ValviNex
             filenames = args;
             // runs on every launch, so the keys follow the executable if it moves; HKCU needs no
             // administrator rights.
-            AssociateExtension(Application.ExecutablePath, "velvazo");
+            AssociateExtension(Application.ExecutablePath, "cfm");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new service_soft());
